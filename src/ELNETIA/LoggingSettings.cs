@@ -5,14 +5,10 @@ using System.Windows.Forms;
 using System.Linq;
 using Syncfusion.Windows.Forms.Tools;
 
-using NationalInstruments.UI;
-using NationalInstruments.UI.WindowsForms;
 
 
 using System.Drawing.Drawing2D;
 using Syncfusion.Windows.Forms;
-using Syncfusion.Windows.Forms.Grid;
-using Syncfusion.Windows.Forms.Grid.Grouping;
 
 
 
