@@ -371,15 +371,15 @@ namespace ELNETIA
                         case -17:
                         case -18:
                             eunit = "a";
-                            return (d * 1000000000000000.000000).ToString("0##.###0");
+                            return (d * 1000000000000000000.000000).ToString("0##.###0");
                         case -19:
                         case -20:
                         case -21:
                             eunit = "z";
-                            return (d * 1000000000000000.000000).ToString("0##.###0");
+                            return (d * 1000000000000000000000.000000).ToString("0##.###0");
                         default:
                             eunit = "y";
-                            return (d * 1000000000000000.000000).ToString("0##.###0");
+                            return (d * 1000000000000000000000000.000000).ToString("0##.###0");
                     }
                 }
             }
@@ -492,13 +492,13 @@ namespace ELNETIA
                         case -16:
                         case -17:
                         case -18:
-                            return (d * 1000000000000000.000000).ToString() + "a";
+                            return (d * 1000000000000000000.000000).ToString() + "a";
                         case -19:
                         case -20:
                         case -21:
-                            return (d * 1000000000000000.000000).ToString() + "z";
+                            return (d * 1000000000000000000000.000000).ToString() + "z";
                         default:
-                            return (d * 1000000000000000.000000).ToString() + "y";
+                            return (d * 1000000000000000000000000.000000).ToString() + "y";
                     }
                 }
             }
@@ -595,13 +595,13 @@ namespace ELNETIA
                         case -18:
                         case -17:
                         case -16:
-                            return (d * 1000000000000000.000000).ToString();
+                            return (d * 1000000000000000000.000000).ToString();
                         case -21:
                         case -20:
                         case -19:
-                            return (d * 1000000000000000.000000).ToString();
+                            return (d * 1000000000000000000000.000000).ToString();
                         default:
-                            return (d * 1000000000000000.000000).ToString();
+                            return (d * 1000000000000000000000000.000000).ToString();
                     }
                 }
             }
@@ -814,8 +814,9 @@ namespace ELNETIA
 
         public static void saveTableToPDF(DataGridView dgv, string filename)
         {
-            // Builds a one-row, one-column PDF table holding a fixed alphabet string in 20-point
-            // Arial, saves it to filename and opens it; no data from the grid argument is read.
+            // Builds a PDF table of the grid, its column headers as the first row and then one
+            // row per grid row (the empty new-row entry left out), in 20-point Arial; saves it to
+            // filename and opens it.
             PdfDocument document = new PdfDocument();
             PdfPage page = document.Pages.Add();
             PdfFont font = new PdfTrueTypeFont(new Font("Arial", 20f), false);
@@ -823,24 +824,30 @@ namespace ELNETIA
             //Create a PDF grid(table)
             PdfGrid pdfGrid = new PdfGrid();
 
-            //Set Y position in page , row inverval
-            pdfGrid.Rows.Add();
             //Set column size
-            pdfGrid.Columns.Add(1);
+            pdfGrid.Columns.Add(dgv.Columns.Count);
 
-
-            // The measured text height plus one point becomes the row height, so the row fits the
-            // string in the chosen font.
+            // The measured text height plus one point becomes the row height, so each row fits
+            // one line in the chosen font.
             SizeF fontSize = font.MeasureString("abcdefghijklmnopqrstuvwxyz");
 
-            //Set row height
-            pdfGrid.Rows[0].Height = fontSize.Height + 1;
-            //Set cell value
-            pdfGrid.Rows[0].Cells[0].Value = "abcdefghijklmnopqrstuvwxyz";
             //Set cell font
             PdfGridCellStyle style = new PdfGridCellStyle();
             style.Font = font;
-            pdfGrid.Rows[0].Cells[0].Style = style;
+
+            //Set row height and cell values: the header row, then the grid's rows
+            for (int iRowno = -1; iRowno < dgv.Rows.Count; iRowno++)
+            {
+                if (iRowno >= 0 && dgv.Rows[iRowno].IsNewRow)
+                    continue;
+                PdfGridRow row = pdfGrid.Rows.Add();
+                row.Height = fontSize.Height + 1;
+                for (int iColno = 0; iColno < dgv.Columns.Count; iColno++)
+                {
+                    row.Cells[iColno].Value = iRowno < 0 ? dgv.Columns[iColno].HeaderText : Convert.ToString(dgv.Rows[iRowno].Cells[iColno].Value);
+                    row.Cells[iColno].Style = style;
+                }
+            }
 
             // Drawn from the page's top-left corner.
             pdfGrid.Draw(page, PointF.Empty);

@@ -239,11 +239,7 @@ namespace ELNETIA
             splash.Refresh();
             try
             {
-                DORREVIOUtil.ExportAsPDF(logGridView, file);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "알림", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                export(() => DORREVIOUtil.ExportAsPDF(logGridView, file));
             }
             finally
             {
@@ -255,14 +251,37 @@ namespace ELNETIA
         {
             string file = askFileName("PDF (*.pdf)|*.pdf");
             if (file != null)
-                DORREVIOUtil.saveTableToPDF(logGridView, file);
+                exportTablePdf(file);
+        }
+
+        internal void exportTablePdf(string file)
+        {
+            export(() => DORREVIOUtil.saveTableToPDF(logGridView, file));
         }
 
         private void wordBtn_Click(object sender, EventArgs e)
         {
             string file = askFileName("Text (*.txt)|*.txt|Word (*.doc)|*.doc");
             if (file != null)
-                DORREVIOUtil.ExportAsWORD(logGridView, file);
+                exportText(file);
+        }
+
+        internal void exportText(string file)
+        {
+            export(() => DORREVIOUtil.ExportAsWORD(logGridView, file));
+        }
+
+        /// <summary>An export that fails, or whose file can't be opened, is reported.</summary>
+        private static void export(Action write)
+        {
+            try
+            {
+                write();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "알림", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private string askFileName(string filter)

@@ -44,10 +44,10 @@ namespace ELNETIA
         }
 
         /// <summary>
-        /// Indexed by the numeric value of EUNITENUM, so that enum's values must stay within 0 to 4
-        /// and in this order.
+        /// Indexed by the numeric value of EUNITENUM, so it holds one entry for each of that
+        /// enum's values, in the same order.
         /// </summary>
-        public string[] EUNITSTR = new string[5] { "Vdc", "Adc", "Vac", "Aac", "Ω" };
+        public string[] EUNITSTR = new string[7] { "Vdc", "Adc", "Vac", "Aac", "Ω", "Hz", "SEC" };
         /// <summary>
         /// Each prefix is exactly one character, with a space at index 5 for no prefix, because
         /// convertUnitTxtToExponent reads only the first character of an item.

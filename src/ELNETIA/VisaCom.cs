@@ -79,6 +79,8 @@ namespace ELNETIA
                 }
                 else
                 {
+                    // The second *IDN? field is the model.
+                    modelName = items[1].Trim();
                     // Every successful open resets the instrument and clears its status, so any
                     // earlier front-panel or remote settings are lost.
                     resetCmd();

@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ELNETIA.Tests
+{
+    /// <summary>
+    /// Closes every message box shown on this thread while it lives, keeping their texts.
+    /// </summary>
+    public sealed class MessageBoxes : IDisposable
+    {
+        public readonly List<string> Texts = new List<string>();
+        private readonly Timer timer = new Timer { Interval = 50 };
+
+        public MessageBoxes()
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text == null)
+                        continue;
+                    Texts.Add((string)text.GetValue(form));
+                    form.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+
+    public static class Ui
+    {
+        /// <summary>Pumps messages until the condition holds; fails after the timeout.</summary>
+        public static void WaitFor(Func<bool> condition, int timeoutMs = 5000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                DORREVIOUtil.Delay(20);
+            }
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>A fresh settings file in a new folder, with the given entries.</summary>
+        public static void FreshIni(params string[] sectionKeyValues)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "elnetia-tests", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            INIFile ini = new INIFile();
+            ini.setPath(Path.Combine(folder, "test.ini"));
+            for (int i = 0; i < sectionKeyValues.Length; i += 3)
+                ini.Write(sectionKeyValues[i], sectionKeyValues[i + 1], sectionKeyValues[i + 2]);
+        }
+
+        public const string Meter = "GPIB0::22::INSTR";
+
+        /// <summary>A main window shown and connected to the simulated meter, logging conditions
+        /// at their defaults.</summary>
+        public static MainForm ConnectedMainForm(params string[] ini)
+        {
+            FreshIni(new[] { "Connection", "visaAddress", Meter }.Concat(ini).ToArray());
+            DORREVIOUtil.unitlevel = 0;
+            MainForm form = new MainForm();
+            form.Show();
+            form.connectBtn.PerformClick();
+            Assert.True(DORREVIOUtil.powerOn);
+            return form;
+        }
+    }
+}
