@@ -35,6 +35,8 @@ namespace ELNETIA
         public MainForm()
         {
             InitializeComponent();
+            // Not connected until 연결 succeeds in this window.
+            DORREVIOUtil.powerOn = false;
             functionCBox.Items.AddRange(Enum.GetNames(typeof(FUNCTIONS)));
             functionCBox.SelectedIndex = (int)FUNCTIONS.VOLT_DC;
             loggingSettings1.setIOCom(visaCom);

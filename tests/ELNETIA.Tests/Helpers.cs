@@ -69,6 +69,19 @@ namespace ELNETIA.Tests
                 ini.Write(sectionKeyValues[i], sectionKeyValues[i + 1], sectionKeyValues[i + 2]);
         }
 
+        /// <summary>Runs a logging run on the form until it stops by itself.</summary>
+        public static void LogUntilStopped(MainForm form, int timeoutMs = 5000)
+        {
+            form.startBtn.PerformClick();
+            WaitFor(() => DORREVIOUtil.getInstrMode() == INSTR_MODE.IDLE, timeoutMs);
+        }
+
+        public static string[] Column(MainForm form, int column)
+        {
+            return form.logGridView.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
+        }
+
         public const string Meter = "GPIB0::22::INSTR";
 
         /// <summary>A main window shown and connected to the simulated meter, logging conditions
@@ -77,6 +90,9 @@ namespace ELNETIA.Tests
         {
             FreshIni(new[] { "Connection", "visaAddress", Meter }.Concat(ini).ToArray());
             DORREVIOUtil.unitlevel = 0;
+            DORREVIOUtil.setLoggingStartCondition(LOGGING_STARTCONDITION.BUTTON_START);
+            DORREVIOUtil.setLoggingIntervalCondition(LOGGING_INTERVALCONDITION.MININUM);
+            DORREVIOUtil.setLoggingStopCondition(LOGGING_STOPCONDITION.BUTTON_STOP);
             MainForm form = new MainForm();
             form.Show();
             form.connectBtn.PerformClick();
