@@ -30,7 +30,7 @@ class SaveToFolder:
 
 def authenticate(server, session, envelope, mechanism, auth_data):
     accepted = isinstance(auth_data, LoginPassword) and (auth_data.login, auth_data.password) == (USER, PASSWORD)
-    return AuthResult(success=accepted)
+    return AuthResult(success=accepted, handled=False)
 
 
 def main(folder, certificate, key):
@@ -38,7 +38,6 @@ def main(folder, certificate, key):
     context = ssl.create_default_context(ssl.Purpose.CLIENT_AUTH)
     context.load_cert_chain(certificate, key)
     # Mono's TLS client signs its handshake with SHA-1, which OpenSSL refuses at its default level.
-    context.minimum_version = ssl.TLSVersion.TLSv1
     context.set_ciphers("DEFAULT:@SECLEVEL=0")
     controller = Controller(SaveToFolder(folder), hostname="127.0.0.1", port=25, server_hostname="mail.mailhost.example",
                             tls_context=context, require_starttls=True, authenticator=authenticate, auth_require_tls=True)

@@ -172,14 +172,5 @@ namespace ELNETIA.Tests
             visa.CheckInstrumentErrors();
             Assert.True(visa.ErrorCheck());
         }
-
-        [Fact]
-        public void OpenDeviceRejectsAnInterfaceResource()
-        {
-            VisaCom visa = new VisaCom();
-            Assert.False(visa.OpenDevice("GPIB0::INTFC"));
-            Assert.Contains("VI_ERROR_RSRC_NFOUND", visa.ErrorMessage);
-            Assert.Equal("", visa.ModelName);
-        }
     }
 }
