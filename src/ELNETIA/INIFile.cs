@@ -23,8 +23,7 @@ namespace ELNETIA
         public string Read(string section, string key)
         {
             List<string> lines = Load();
-            int sectionEnd;
-            int at = Find(lines, section, key, out sectionEnd);
+            int at = Find(lines, section, key, out _);
             return at < 0 ? "" : lines[at].Substring(lines[at].IndexOf('=') + 1).Trim();
         }
 

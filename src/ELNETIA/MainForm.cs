@@ -229,9 +229,7 @@ namespace ELNETIA
 
         private void pdfBtn_Click(object sender, EventArgs e)
         {
-            string file = askFileName("PDF (*.pdf)|*.pdf");
-            if (file != null)
-                exportPdf(file);
+            exportTo("PDF (*.pdf)|*.pdf", exportPdf);
         }
 
         internal void exportPdf(string file)
@@ -251,9 +249,7 @@ namespace ELNETIA
 
         private void tablePdfBtn_Click(object sender, EventArgs e)
         {
-            string file = askFileName("PDF (*.pdf)|*.pdf");
-            if (file != null)
-                exportTablePdf(file);
+            exportTo("PDF (*.pdf)|*.pdf", exportTablePdf);
         }
 
         internal void exportTablePdf(string file)
@@ -263,9 +259,7 @@ namespace ELNETIA
 
         private void wordBtn_Click(object sender, EventArgs e)
         {
-            string file = askFileName("Text (*.txt)|*.txt|Word (*.doc)|*.doc");
-            if (file != null)
-                exportText(file);
+            exportTo("Text (*.txt)|*.txt|Word (*.doc)|*.doc", exportText);
         }
 
         internal void exportText(string file)
@@ -286,12 +280,14 @@ namespace ELNETIA
             }
         }
 
-        private string askFileName(string filter)
+        /// <summary>Asks for the file to write, then exports to it unless the user cancels.</summary>
+        private void exportTo(string filter, Action<string> exporter)
         {
             using (SaveFileDialog dialog = new SaveFileDialog())
             {
                 dialog.Filter = filter;
-                return dialog.ShowDialog(this) == DialogResult.OK ? dialog.FileName : null;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    exporter(dialog.FileName);
             }
         }
 
