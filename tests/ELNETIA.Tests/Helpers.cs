@@ -63,6 +63,8 @@ namespace ELNETIA.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), "elnetia-tests", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
+            // Each test logs into its own folder: log files are named to the second.
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
             INIFile ini = new INIFile();
             ini.setPath(Path.Combine(folder, "test.ini"));
             for (int i = 0; i < sectionKeyValues.Length; i += 3)
