@@ -78,6 +78,14 @@ namespace ELNETIA.Tests
             WaitFor(() => DORREVIOUtil.getInstrMode() == INSTR_MODE.IDLE, timeoutMs);
         }
 
+        /// <summary>Runs a logging run on the form that stops after the given sample count.</summary>
+        public static void LogSamples(MainForm form, string count)
+        {
+            Find<RadioButton>(form.loggingSettings1, "fixedSampleRadioBtn").Checked = true;
+            Find<TextBox>(form.loggingSettings1, "sampleCntTxtBox").Text = count;
+            LogUntilStopped(form);
+        }
+
         public static string[] Column(MainForm form, int column)
         {
             return form.logGridView.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)

@@ -160,9 +160,7 @@ namespace ELNETIA.Tests
             Environment.SetEnvironmentVariable("DMM_READINGS", "4700");
             using (MainForm form = Ui.ConnectedMainForm())
             {
-                Ui.Find<RadioButton>(form.loggingSettings1, "fixedSampleRadioBtn").Checked = true;
-                Ui.Find<TextBox>(form.loggingSettings1, "sampleCntTxtBox").Text = "1";
-                Ui.LogUntilStopped(form);
+                Ui.LogSamples(form, "1");
                 Assert.Equal("kVDC", form.unitLabel.Text);
                 form.unitUpBtn.PerformClick();
                 Assert.Equal("MVDC", form.unitLabel.Text);
@@ -199,9 +197,7 @@ namespace ELNETIA.Tests
                 Assert.Equal("5", new INIFile().Read("Inspect", "maxValue"));
                 Assert.Equal("0", new INIFile().Read("Inspect", "minValue"));
 
-                Ui.Find<RadioButton>(form.loggingSettings1, "fixedSampleRadioBtn").Checked = true;
-                Ui.Find<TextBox>(form.loggingSettings1, "sampleCntTxtBox").Text = "2";
-                Ui.LogUntilStopped(form);
+                Ui.LogSamples(form, "2");
                 Assert.Equal(new[] { "PASS", "FAIL" }, Ui.Column(form, 4));
             }
         }
@@ -225,9 +221,7 @@ namespace ELNETIA.Tests
         {
             Environment.SetEnvironmentVariable("DMM_READINGS", "0.0025,4700,12.5");
             MainForm form = Ui.ConnectedMainForm(ini);
-            Ui.Find<RadioButton>(form.loggingSettings1, "fixedSampleRadioBtn").Checked = true;
-            Ui.Find<TextBox>(form.loggingSettings1, "sampleCntTxtBox").Text = "3";
-            Ui.LogUntilStopped(form);
+            Ui.LogSamples(form, "3");
             return form;
         }
 
