@@ -91,8 +91,7 @@ namespace Ivi.Visa.Interop
             Array values = (Array)data;
             byte[] bytes = new byte[Buffer.ByteLength(values)];
             Buffer.BlockCopy(values, 0, bytes, 0, bytes.Length);
-            string length = bytes.Length.ToString(CultureInfo.InvariantCulture);
-            WriteString(Command + "#" + length.Length + length, false);
+            WriteString(Command + BlockHeader(bytes.Length), false);
             pending.AddRange(bytes);
             if (flushAndEND)
                 Flush();
@@ -145,6 +144,13 @@ namespace Ivi.Visa.Interop
             Array values = Array.CreateInstance(element, length / Marshal.SizeOf(element));
             Buffer.BlockCopy(bytes, 0, values, 0, Buffer.ByteLength(values));
             return values;
+        }
+
+        /// <summary>The definite-length block header for byteCount bytes, such as #3100.</summary>
+        internal static string BlockHeader(int byteCount)
+        {
+            string length = byteCount.ToString(CultureInfo.InvariantCulture);
+            return "#" + length.Length + length;
         }
 
         private void Flush()
@@ -255,8 +261,7 @@ namespace Ivi.Visa.Interop
                     break;
                 case "READ?": Reply(string.Join(",", Enumerable.Range(0, sampleCount).Select(i => NextReading()))); break;
                 case "DATA?":
-                    string length = stored.Length.ToString(CultureInfo.InvariantCulture);
-                    output.AddRange(Encoding.ASCII.GetBytes("#" + length.Length + length));
+                    output.AddRange(Encoding.ASCII.GetBytes(FormattedIO488.BlockHeader(stored.Length)));
                     output.AddRange(stored);
                     Reply("");
                     break;
