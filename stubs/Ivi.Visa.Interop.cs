@@ -2,8 +2,9 @@
  * Stand-in for the IVI VISA COM library and the instrument behind it, which can't be had here.
  * ResourceManager knows a fixed set of resource strings: two ::INSTR addresses (USB and GPIB)
  * that each open a session to a new simulated multimeter, and one interface resource that is
- * found but can't be opened. FormattedIO488 does real formatted I/O over that session: ASCII
- * numbers and lists, IEEE 488.2 definite-length blocks both ways.
+ * found but can't be opened; with the environment variable VISA_NO_RESOURCES set, none is
+ * present. FormattedIO488 does real formatted I/O over that session: ASCII numbers and lists,
+ * IEEE 488.2 definite-length blocks both ways.
  *
  * The simulated multimeter answers *IDN?, *RST, *CLS, *WAI, SYST:ERR?, SYST:ERR:COUNT?,
  * SYST:ERR:ALL?, CONF:<function>, FUNC <function>, FUNC?, SAMP:COUN n, READ? (n readings),
@@ -52,7 +53,8 @@ namespace Ivi.Visa.Interop
         {
             Regex regex = new Regex("^" + Regex.Escape(pattern).Replace("\\?", ".").Replace("\\*", ".*") + "$",
                 RegexOptions.IgnoreCase);
-            string[] found = resources.Where(r => regex.IsMatch(r)).ToArray();
+            string[] present = Environment.GetEnvironmentVariable("VISA_NO_RESOURCES") == null ? resources : new string[0];
+            string[] found = present.Where(r => regex.IsMatch(r)).ToArray();
             if (found.Length == 0)
                 throw NotFound(pattern);
             return found;

@@ -2,7 +2,8 @@
 """Stand-in for the program's mail server, mail.mailhost.example, which can't be had here.
 
 An SMTP server on port 25 that offers STARTTLS and requires it before login, accepts only the
-user and password that DORREVIOUtil.sendEmail sends, and saves each message it is given as a
+account SMTP_USER / SMTP_PASSWORD (put in the settings file's [Mail] section, which
+DORREVIOUtil.sendEmail reads), and saves each message it is given as a
 .eml file in the mailbox folder (the first argument). mailhost.sh sets up its certificate and
 name and starts it.
 """

@@ -768,6 +768,7 @@ namespace ELNETIA
             //Save the PDF
             pdfDoc.Save(filename);
             pdfDoc.Close();
+            mf.Dispose();
 
             // Opens the saved PDF with whichever program the shell associates with the file type.
             Process.Start(filename);
@@ -1002,9 +1003,10 @@ namespace ELNETIA
             {
                 INIFile inifile = new INIFile();
 
-                MailMessage mail = new MailMessage();
+                // Both are disposed when the try block ends, which closes the attached log file.
+                using MailMessage mail = new MailMessage();
 
-                SmtpClient SmtpServer = new SmtpClient("mail.mailhost.example");
+                using SmtpClient SmtpServer = new SmtpClient("mail.mailhost.example");
 
                 mail.From = new MailAddress("reports@mailhost.example");
                 string emailaddress1 = inifile.Read("Contact", "emailaddress1");
@@ -1045,7 +1047,8 @@ namespace ELNETIA
                 // Port 25 with EnableSsl set means the server must accept STARTTLS on that port or
                 // Send throws.
                 SmtpServer.Port = 25;
-                SmtpServer.Credentials = new NetworkCredential("SMTP_USER", "SMTP_PASSWORD");
+                // The mail account is read from the settings file, not kept in the program.
+                SmtpServer.Credentials = new NetworkCredential(inifile.Read("Mail", "smtpUser"), inifile.Read("Mail", "smtpPassword"));
                 SmtpServer.EnableSsl = true;
                 SmtpServer.Send(mail);
 

@@ -36,7 +36,7 @@ namespace ELNETIA
             initEndOptionGrpBox();
 
             startDateTimePicker.Format = DateTimePickerFormat.Custom;
-            startDateTimePicker.CustomFormat = "yyyy-MM-dd hh:mm:ss";
+            startDateTimePicker.CustomFormat = "yyyy-MM-dd HH:mm:ss";
             startRadiobtn.Checked = true;
             startDateTimePicker.Enabled = false;
             setintervalUpDown(false);

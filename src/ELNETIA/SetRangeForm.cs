@@ -121,6 +121,13 @@ namespace ELNETIA
         private void saveBtn_Click(object sender, EventArgs e)
         {
             INIFile iniFile = new INIFile();
+            int n;
+            // An empty box passes checkTxtBox but holds no number, so nothing is saved.
+            if (!int.TryParse(maxTxtBox.Text, out n) || !int.TryParse(minTxtBox.Text, out n))
+            {
+                MessageBox.Show("숫자를입력하세요.");
+                return;
+            }
             double rMax = getMaxValue();
             double rMin = getMinValue();
 
@@ -281,6 +288,7 @@ namespace ELNETIA
             // 
             // maxUnitCBox
             // 
+            this.maxUnitCBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.maxUnitCBox.FormattingEnabled = true;
             this.maxUnitCBox.Location = new System.Drawing.Point(227, 64);
             this.maxUnitCBox.Name = "maxUnitCBox";
@@ -289,6 +297,7 @@ namespace ELNETIA
             // 
             // minUnitCBox
             // 
+            this.minUnitCBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.minUnitCBox.FormattingEnabled = true;
             this.minUnitCBox.Location = new System.Drawing.Point(227, 121);
             this.minUnitCBox.Name = "minUnitCBox";

@@ -323,7 +323,16 @@ namespace ELNETIA
 
 
             Ivi.Visa.Interop.ResourceManager rm = new Ivi.Visa.Interop.ResourceManager();
-            string[] resourceAndAlias = rm.FindRsrc("?*");
+            string[] resourceAndAlias;
+            try
+            {
+                resourceAndAlias = rm.FindRsrc("?*");
+            }
+            catch (System.Runtime.InteropServices.COMException)
+            {
+                // FindRsrc throws when no resource is present; the 'none found' notice below shows.
+                resourceAndAlias = new string[0];
+            }
 
             addrVisaCBbox.Items.Clear();
 

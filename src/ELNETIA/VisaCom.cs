@@ -88,8 +88,9 @@ namespace ELNETIA
             }
             catch (Exception ex)
             {
-                // Any open, write or read failure lands here; clearing the field makes a later
-                // CloseDevice do nothing.
+                // Any open, write or read failure lands here; a session that did open is closed,
+                // and clearing the field makes a later CloseDevice do nothing.
+                instrument?.IO?.Close();
                 instrument = null;
                 errorMsg = ex.Message;
                 return false;
@@ -322,7 +323,7 @@ namespace ELNETIA
             }
             catch (Exception e)
             {
-                System.Windows.Forms.MessageBox.Show("An error occurred: {0}", e.Message);
+                System.Windows.Forms.MessageBox.Show("An error occurred: " + e.Message);
             }
           }
 

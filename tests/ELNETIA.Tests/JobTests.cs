@@ -52,6 +52,23 @@ namespace ELNETIA.Tests
                 }
                 Assert.Equal(new[] { "저장완료.", "저장완료." }, boxes.Texts);
             }
+            Environment.SetEnvironmentVariable("VISA_NO_RESOURCES", "1");
+            try
+            {
+                using (MessageBoxes boxes = new MessageBoxes())
+                using (SettingForm form = new SettingForm())
+                {
+                    form.Show();
+                    Ui.Find<Button>(form, "getVisaPortBtn").PerformClick();
+                    Assert.Empty(form.addrVisaCBbox.Items);
+                    Ui.WaitFor(() => boxes.Texts.Count == 1);
+                    Assert.Equal("검색된 VISA String이 없습니다.", boxes.Texts[0]);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("VISA_NO_RESOURCES", null);
+            }
             using (SettingForm form = new SettingForm())
             {
                 Assert.Equal("GPIB0::22::INSTR", form.addressVisa);
@@ -140,6 +157,8 @@ namespace ELNETIA.Tests
             {
                 Ui.Find<RadioButton>(form.loggingSettings1, "timeRadioBtn").Checked = true;
                 DateTimePicker start = Ui.Find<DateTimePicker>(form.loggingSettings1, "startDateTimePicker");
+                start.Value = DateTime.Today.AddHours(15);
+                Assert.EndsWith(" 15:00:00", start.Text);
                 start.Value = DateTime.Now.AddSeconds(1.5);
                 form.startBtn.PerformClick();
                 DORREVIOUtil.Delay(1000);
@@ -279,7 +298,13 @@ namespace ELNETIA.Tests
                 Assert.Equal(new[] { "환경설정에서 메일 주소를 먼저 저장하세요." }, boxes.Texts);
 
                 string[] before = Directory.GetFiles(mailbox);
-                using (MainForm form = LoggedMainForm("Contact", "emailaddress1", "a@mailhost.example", "Contact", "emailaddress2", "b@mailhost.example"))
+                string[] contacts = { "Contact", "emailaddress1", "a@mailhost.example", "Contact", "emailaddress2", "b@mailhost.example" };
+                using (MainForm form = LoggedMainForm(contacts))
+                    form.mailBtn.PerformClick();
+                Assert.Contains("Exception", boxes.Texts.Last());
+                Assert.Equal(before, Directory.GetFiles(mailbox));
+
+                using (MainForm form = LoggedMainForm(contacts.Concat(new[] { "Mail", "smtpUser", "SMTP_USER", "Mail", "smtpPassword", "SMTP_PASSWORD" }).ToArray()))
                     form.mailBtn.PerformClick();
                 Assert.Equal("담당자에게 메일 전송을 완료하였습니다.", boxes.Texts.Last());
                 string message = File.ReadAllText(Directory.GetFiles(mailbox).Except(before).Single());

@@ -104,6 +104,9 @@ namespace ELNETIA.Tests
                 Ui.Find<ComboBox>(range, "minUnitCBox").SelectedIndex = 6;
                 Ui.Find<Button>(range, "saveBtn").PerformClick();
                 Assert.Equal(2, boxes.Texts.Count(t => t.StartsWith("최대값이 최소값 보다 작습니다.")));
+                Ui.Find<TextBox>(range, "minTxtBox").Text = "";
+                Ui.Find<Button>(range, "saveBtn").PerformClick();
+                Ui.WaitFor(() => boxes.Texts.Contains("숫자를입력하세요."));
                 Assert.True(range.Visible);
             }
             Assert.Equal("", new INIFile().Read("Inspect", "maxValue"));
