@@ -73,48 +73,48 @@ namespace ELNETIA
             DORREVIOUtil.CurrentFunctionUnit = funcUnit;
         }
 
-        public double convertUnitTxtToExponent(string max)
+        public double convertUnitTxtToExponent(string unitTxt)
         {
-            double maxEx=0;
+            double factor=0;
 
             //핵심: 공백을 ==> ' '으로 해야됨 -캐릭터 표시 
-            char txt = max[0];
+            char prefix = unitTxt[0];
             // Case tells 'm' (1E-3) apart from 'M' (1E6). " Vdc" gives 1 and "uAac" gives 1E-6,
             // and an unknown first character also gives 1.
-            switch(txt)
+            switch(prefix)
             {
-                case ' ' : maxEx = 1E0; break;
-                case 'f' : maxEx = 1E-15; break;
-                case 'p' : maxEx = 1E-12; break;
-                case 'n' : maxEx = 1E-9; break;
-                case 'u' : maxEx = 1E-6; break;
-                case 'm' : maxEx = 1E-3; break;
-                case 'K' : maxEx = 1E3; break;
-                case 'M' : maxEx = 1E6; break;
-                case 'G' : maxEx = 1E9; break;
-                case 'T' : maxEx = 1E12; break;
-                default: maxEx = 1E0;
+                case ' ' : factor = 1E0; break;
+                case 'f' : factor = 1E-15; break;
+                case 'p' : factor = 1E-12; break;
+                case 'n' : factor = 1E-9; break;
+                case 'u' : factor = 1E-6; break;
+                case 'm' : factor = 1E-3; break;
+                case 'K' : factor = 1E3; break;
+                case 'M' : factor = 1E6; break;
+                case 'G' : factor = 1E9; break;
+                case 'T' : factor = 1E12; break;
+                default: factor = 1E0;
                     break;
 
             }
 
-            return maxEx;
+            return factor;
         }
 
         private double getMaxValue()
         {
-            string max = maxUnitCBox.SelectedItem.ToString();
+            string maxUnit = maxUnitCBox.SelectedItem.ToString();
             // int.Parse accepts only integers, so 5 with "mVdc" gives 5 × 1E-3 = 0.005.
             int maxInt = int.Parse(maxTxtBox.Text);
-            double maxDouble = ((double)maxInt * convertUnitTxtToExponent(max));
+            double maxDouble = ((double)maxInt * convertUnitTxtToExponent(maxUnit));
             return maxDouble;
         }
         private double getMinValue()
         {
-            string max = minUnitCBox.SelectedItem.ToString();
-            int maxInt = int.Parse(minTxtBox.Text);
-            double maxDouble = ((double)maxInt * convertUnitTxtToExponent(max));
-            return maxDouble;
+            string minUnit = minUnitCBox.SelectedItem.ToString();
+            int minInt = int.Parse(minTxtBox.Text);
+            double minDouble = ((double)minInt * convertUnitTxtToExponent(minUnit));
+            return minDouble;
         }
 
         //판정 범위 최대/최소값 저장. 

@@ -123,7 +123,7 @@ namespace ELNETIA
                 // and each error is followed by *WAI and *CLS, which clears the queue. A read
                 // timeout throws out of the loop.
                 string strInstrumentError;
-                bool m_findCMD = true;
+                bool firstError = true;
 
                 do
                 {
@@ -132,10 +132,10 @@ namespace ELNETIA
                     
                     if (!strInstrumentError.ToString().StartsWith("+0,")) //No_Error
                     {
-                        if (m_findCMD == true)
+                        if (firstError == true)
                         {
                             Console.WriteLine("ERROR(s) for command '{0}': ", strCommand);
-                            m_findCMD = false;
+                            firstError = false;
                         }
                         Console.WriteLine(strInstrumentError);
 
@@ -154,7 +154,7 @@ namespace ELNETIA
             // Same draining loop as the private overload, but it prints only the error lines,
             // without a command header.
             string strInstrumentError;
-            bool m_findCMD = true;
+            bool firstError = true;
 
             do
             {
@@ -163,9 +163,9 @@ namespace ELNETIA
 
                 if (!strInstrumentError.ToString().StartsWith("+0,")) //No_Error
                 {
-                    if (m_findCMD == true)
+                    if (firstError == true)
                     {
-                        m_findCMD = false;
+                        firstError = false;
                     }
                     Console.WriteLine(strInstrumentError);
                     
