@@ -674,7 +674,7 @@ namespace ELNETIA
             String headerStr = "";
             for (int iColno = 0; iColno < dgv.Columns.Count; iColno++)
             {
-                headerStr = headerStr.ToString() + Convert.ToString(dgv.Columns[iColno].HeaderText) + "\t";
+                headerStr = headerStr + Convert.ToString(dgv.Columns[iColno].HeaderText) + "\t";
             }
             finalStr = finalStr + headerStr + "\r\n";
 
@@ -687,7 +687,7 @@ namespace ELNETIA
                 {
                     // Convert.ToString turns a null cell value into an empty string, so empty
                     // cells still keep their tab and the columns stay aligned.
-                    rowStr = rowStr.ToString() + Convert.ToString(dgv.Rows[iRowno].Cells[iColno].Value) + "\t";
+                    rowStr = rowStr + Convert.ToString(dgv.Rows[iRowno].Cells[iColno].Value) + "\t";
                 }
                 finalStr = finalStr + rowStr + "\r\n";
             }
@@ -961,10 +961,10 @@ namespace ELNETIA
             if (isBitmap)
             {
                 // When isBitmap is true an extra flag bit is set, giving 0x3C in total.
-                flags |= (uint)0x10;
+                flags |= 0x10;
             }
 
-            var print = Native.SendMessage(ctr.Handle, 0x317, (uint)(int)ptr, flags);
+            Native.SendMessage(ctr.Handle, 0x317, (uint)(int)ptr, flags);
         }
 
         #endregion

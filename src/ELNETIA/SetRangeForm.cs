@@ -106,14 +106,14 @@ namespace ELNETIA
             string maxUnit = maxUnitCBox.SelectedItem.ToString();
             // int.Parse accepts only integers, so 5 with "mVdc" gives 5 × 1E-3 = 0.005.
             int maxInt = int.Parse(maxTxtBox.Text);
-            double maxDouble = ((double)maxInt * convertUnitTxtToExponent(maxUnit));
+            double maxDouble = maxInt * convertUnitTxtToExponent(maxUnit);
             return maxDouble;
         }
         private double getMinValue()
         {
             string minUnit = minUnitCBox.SelectedItem.ToString();
             int minInt = int.Parse(minTxtBox.Text);
-            double minDouble = ((double)minInt * convertUnitTxtToExponent(minUnit));
+            double minDouble = minInt * convertUnitTxtToExponent(minUnit);
             return minDouble;
         }
 

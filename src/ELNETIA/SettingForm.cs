@@ -396,9 +396,9 @@ namespace ELNETIA
         private void saveEmailBtn_Click(object sender, EventArgs e)
         {
             INIFile ini = new INIFile();
-            string email1 = this.emailTxt1.Text.ToString();
-            string email2 = this.emailTxt2.Text.ToString();
-            string email3 = this.emailTxt3.Text.ToString();
+            string email1 = this.emailTxt1.Text;
+            string email2 = this.emailTxt2.Text;
+            string email3 = this.emailTxt3.Text;
 
             try
             {

@@ -130,7 +130,7 @@ namespace ELNETIA
                     instrument.WriteString("SYST:ERR?", true);
                     strInstrumentError = instrument.ReadString();
                     
-                    if (!strInstrumentError.ToString().StartsWith("+0,")) //No_Error
+                    if (!strInstrumentError.StartsWith("+0,")) //No_Error
                     {
                         if (firstError == true)
                         {
@@ -142,7 +142,7 @@ namespace ELNETIA
                         instrument.WriteString("*WAI", true);
                         instrument.WriteString("*CLS", true);
                     }
-                } while (!strInstrumentError.ToString().StartsWith("+0,")); 
+                } while (!strInstrumentError.StartsWith("+0,")); 
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace ELNETIA
                 instrument.WriteString("SYST:ERR?", true);
                 strInstrumentError = instrument.ReadString();
 
-                if (!strInstrumentError.ToString().StartsWith("+0,")) //No_Error
+                if (!strInstrumentError.StartsWith("+0,")) //No_Error
                 {
                     if (firstError == true)
                     {
@@ -172,7 +172,7 @@ namespace ELNETIA
                     instrument.WriteString("*WAI", true);
                     instrument.WriteString("*CLS", true);
                  }
-        } while (!strInstrumentError.ToString().StartsWith("+0,")); 
+        } while (!strInstrumentError.StartsWith("+0,")); 
     }
 
         /// <summary>
