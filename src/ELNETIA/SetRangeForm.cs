@@ -67,8 +67,8 @@ namespace ELNETIA
             }
             // SelectedItem matches by string equality, so this string must equal the added item
             // exactly, space included, such as " Vdc".
-            this.maxUnitCBox.SelectedItem = ESCALESTR[5] + EUNITSTR[(int)funcUnit]; //초기화값 ESCALESTR[5]=>빈공백 "캐릭터 한개"
-            this.minUnitCBox.SelectedItem = ESCALESTR[5] + EUNITSTR[(int)funcUnit];
+            this.maxUnitCBox.SelectedItem = ESCALESTR[(int)ESCALEENUM.ZEROPOINT] + EUNITSTR[(int)funcUnit]; //초기화값 ESCALESTR[5]=>빈공백 "캐릭터 한개"
+            this.minUnitCBox.SelectedItem = ESCALESTR[(int)ESCALEENUM.ZEROPOINT] + EUNITSTR[(int)funcUnit];
 
             DORREVIOUtil.CurrentFunctionUnit = funcUnit;
         }
@@ -209,10 +209,10 @@ namespace ELNETIA
 
         private void defaultSetBtn_Click(object sender, EventArgs e)
         {
-            // Index 5 is the unprefixed unit, so the default range is 0 to 1 of the base unit.
-            minUnitCBox.SelectedIndex = 5;
+            // ZEROPOINT is the unprefixed unit, so the default range is 0 to 1 of the base unit.
+            minUnitCBox.SelectedIndex = (int)ESCALEENUM.ZEROPOINT;
             minTxtBox.Text = "0";
-            maxUnitCBox.SelectedIndex = 5;
+            maxUnitCBox.SelectedIndex = (int)ESCALEENUM.ZEROPOINT;
             maxTxtBox.Text = "1";
         }
 
