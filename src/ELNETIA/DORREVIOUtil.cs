@@ -646,14 +646,14 @@ namespace ELNETIA
         /// Appends one line per call, creating the file if it is missing; each line is the
         /// bracketed local time, then "]= ", then the message text unchanged.
         /// </summary>
-        public static void writeLogToFile(string filename, string error)
+        public static void writeLogToFile(string filename, string message)
         {
             using (StreamWriter sw = new StreamWriter(filename, true))
             {
                 // The timestamp uses a 24-hour clock down to seconds, so several calls within the
                 // same second get identical stamps.
                 string Logdate = DateTime.Now.ToString("yyyy-MM-dd-HH:mm:ss");
-                string Log = "[" + Logdate + "]= " + error;
+                string Log = "[" + Logdate + "]= " + message;
                 sw.WriteLine(Log);
                 sw.Close();
             }
